@@ -1,0 +1,15 @@
+using UnityEngine;
+
+
+public class EnemyFollowPlayer : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}
